@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DFOData
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // Printed unchanged, as the scrambled form.
+            foreach (char c in "3%.$@9/52@2%35-%@4/@./3,!#+%23 !2#526%N#/-")
+            {
+                var ch = c;
+                Console.Write(ch);
+            }
+            Console.WriteLine();
+            foreach (char c in "3%.$@9/52@2%35-%@4/@./3,!#+%23 !2#526%N#/-")
+            {
+                // XOR with 96 is its own inverse, so this one step both unscrambles here and
+                // scrambles in EncodeString.
+                var ch = (char)(c ^ 96);
+                Console.Write(ch);
+            }
+            var abc = "SEND YOUR RESUME TO JOBS@COMPANY.EXAMPLE";
+            var e = EncodeString(abc);
+            Console.WriteLine();
+            foreach (char c in e)
+            {
+                var ch = c;
+                Console.Write(ch);
+            }
+
+        }
+        static IEnumerable<char> EncodeString(string input)
+        {
+            // Select is deferred, so each character is XORed only when the caller enumerates the
+            // result, once per enumeration.
+            var r = input.Select(c => (char)(c ^ 96));
+            return r;
+        }
+    }
+}
