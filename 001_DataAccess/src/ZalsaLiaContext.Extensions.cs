@@ -1,7 +1,7 @@
 using System.Linq.Expressions;
-using System.Data.Objects;
-using System.Data.EntityClient;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace DataAccess
 {
