@@ -2,6 +2,16 @@ using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("zalsaliaModel", "FK_SubmittedProblem_Problem", "Problem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataAccess.Problem), "SubmittedProblem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DataAccess.SubmittedProblem), true)]
+[assembly: EdmRelationshipAttribute("zalsaliaModel", "FK_SubmittedProblem_Team", "Team", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataAccess.Team), "SubmittedProblem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DataAccess.SubmittedProblem), true)]
+[assembly: EdmRelationshipAttribute("zalsaliaModel", "FK_TeamProblemSolutionKey_Problem", "Problem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DataAccess.Problem), "TeamProblemSolutionKey", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DataAccess.TeamProblemSolutionKey), true)]
+[assembly: EdmRelationshipAttribute("zalsaliaModel", "FK_TeamProblemSolutionKey_Team", "Team", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataAccess.Team), "TeamProblemSolutionKey", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DataAccess.TeamProblemSolutionKey), true)]
+
+#endregion
+
 namespace DataAccess
 {
     /// <summary>
