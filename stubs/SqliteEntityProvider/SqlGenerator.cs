@@ -1,6 +1,6 @@
 // Stand-in: turns the command trees of Entity Framework 6 into SQLite SQL for the SQLite provider
 // stand-in. It knows the shapes that the data layer's jobs produce: queries (scan, filter,
-// projection, sort, limit and grouping with aggregates), inserts, updates and deletes. Every value
+// projection, sort, limit and grouping with a count), inserts, updates and deletes. Every value
 // goes into the command as a parameter; any other expression kind throws NotSupportedException.
 using System;
 using System.Collections.Generic;
