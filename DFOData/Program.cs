@@ -11,24 +11,21 @@ namespace DFOData
             // Printed unchanged, as the scrambled form.
             foreach (char c in "3%.$@9/52@2%35-%@4/@./3,!#+%23 !2#526%N#/-")
             {
-                var ch = c;
-                Console.Write(ch);
+                Console.Write(c);
             }
             Console.WriteLine();
             foreach (char c in "3%.$@9/52@2%35-%@4/@./3,!#+%23 !2#526%N#/-")
             {
                 // XOR with 96 is its own inverse, so this one step both unscrambles here and
                 // scrambles in EncodeString.
-                var ch = (char)(c ^ 96);
-                Console.Write(ch);
+                Console.Write((char)(c ^ 96));
             }
-            var abc = "SEND YOUR RESUME TO JOBS@COMPANY.EXAMPLE";
-            var e = EncodeString(abc);
+            var message = "SEND YOUR RESUME TO JOBS@COMPANY.EXAMPLE";
+            var encoded = EncodeString(message);
             Console.WriteLine();
-            foreach (char c in e)
+            foreach (char c in encoded)
             {
-                var ch = c;
-                Console.Write(ch);
+                Console.Write(c);
             }
 
         }
@@ -36,8 +33,7 @@ namespace DFOData
         {
             // Select is deferred, so each character is XORed only when the caller enumerates the
             // result, once per enumeration.
-            var r = input.Select(c => (char)(c ^ 96));
-            return r;
+            return input.Select(c => (char)(c ^ 96));
         }
     }
 }
